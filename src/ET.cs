@@ -35,7 +35,6 @@ public class ET : MonoBehaviour
         // 2023/02/09 //陣列8位數的運算結果
 
         int i;
-        i = 0;
         int iSum = 0;
         int a, b;
 
